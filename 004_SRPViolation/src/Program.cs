@@ -1,5 +1,4 @@
 using System;
-using SRP_Violation;
 
 namespace SRP_Violation
 {
